@@ -1,0 +1,77 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+
+namespace KeyWrok
+{
+	public partial class Form1 : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[DebuggerNonUserCode]
+		protected override void Dispose(bool disposing)
+		{
+			// The finally block makes the base dispose run even if disposing the components
+			// throws.
+			try
+			{
+				// Components are released only on an explicit dispose, not during finalization,
+				// and only when the designer created a container.
+				if (disposing && components != null)
+				{
+					DisposeObject(components);
+				}
+			}
+			finally
+			{
+				CallBaseDispose(this, disposing);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowResultMessage(object c, EventArgs e)
+		{
+			string key = "";
+			bool isUnlicensed = !isLicensed;
+			if (isUnlicensed)
+			{
+				// The unlicensed message also carries errorCode; the licensed branch never
+				// includes it.
+				key = (string)ConcatThreeStrings(ConvertIntToObject(238), KeyData.Values.Identifier, ConvertIntToObject(3168));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3188));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3258));
+				key = (string)ConcatFourStrings(key, ConvertIntToObject(3294), errorCode.ToString(), ConvertIntToObject(3324));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3366));
+			}
+			else
+			{
+				key = (string)ConcatThreeStrings(ConvertIntToObject(238), KeyData.Values.Identifier, ConvertIntToObject(3468));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3188));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3258));
+				key = (string)ConcatStrings(key, ConvertIntToObject(3488));
+			}
+			// Both branches end with the same closing text, so it is appended once after the
+			// branch.
+			key = (string)ConcatStrings(key, ConvertIntToObject(3428));
+			// The empty title argument leaves the message box without a caption of its own.
+			ShowMessageBox(key, MsgBoxStyle.OkOnly, "");
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnHelpRequested(object c, EventArgs e)
+		{
+			StartProcess(ConvertIntToObject(3532));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPlaceholderClick(object c, EventArgs e)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnPlaceholderMouseDown(object c, MouseEventArgs e)
+		{
+		}
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using Microsoft.VisualBasic.CompilerServices;
+using ngs1ENeDZ8W8S3GAf3o;
+
+namespace KeyWrok.Lh.Security
+{
+    public class DesCodec
+    {
+        public static string DefaultKey;
+
+        public static string DefaultIv;
+
+        static DesCodec()
+        {
+            DesCodec.DefaultKey = (string)DesCodec.LookupConstant(0);
+            DesCodec.DefaultIv = (string)DesCodec.LookupConstant(20);
+        }
+
+        public static string Encode(string data, string deskey = "")
+        {
+            if (string.IsNullOrWhiteSpace(deskey))
+            {
+                deskey = DesCodec.DefaultKey.Substring(0, 8);
+            }
+            else
+            {
+                deskey = deskey.Substring(0, 8);
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(deskey);
+            byte[] bytes2 = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
+            DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
+            MemoryStream memoryStream = new MemoryStream();
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider.CreateEncryptor(bytes, bytes2), CryptoStreamMode.Write);
+            StreamWriter streamWriter = new StreamWriter(cryptoStream);
+            streamWriter.Write(data);
+            streamWriter.Flush();
+            cryptoStream.FlushFinalBlock();
+            streamWriter.Flush();
+            string result = Convert.ToBase64String(memoryStream.GetBuffer(), 0, checked((int)memoryStream.Length));
+            return result;
+        }
+
+        public static string Decode(string data, string deskey = "")
+        {
+            if (string.IsNullOrWhiteSpace(deskey))
+            {
+                deskey = DesCodec.DefaultKey.Substring(0, 8);
+            }
+            else
+            {
+                deskey = deskey.Substring(0, 8);
+            }
+            if (string.IsNullOrWhiteSpace(data))
+            {
+                return "";
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(deskey);
+            byte[] bytes2 = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
+            byte[] array;
+            try
+            {
+                data = data.Replace((string)DesCodec.LookupConstant(40), (string)DesCodec.LookupConstant(50));
+                data = data.Replace((string)DesCodec.LookupConstant(56), (string)DesCodec.LookupConstant(66));
+                array = Convert.FromBase64String(data);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                string result = null;
+                ProjectData.ClearProjectError();
+                return result;
+            }
+            DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
+            MemoryStream memoryStream = new MemoryStream(array);
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider.CreateDecryptor(bytes, bytes2), CryptoStreamMode.Read);
+            StreamReader streamReader = new StreamReader(cryptoStream);
+            return streamReader.ReadToEnd();
+        }
+
+        internal static object LookupConstant(int index)
+        {
+            return ResourceStrings.xeDcUHZBMQ(index);
+        }
+    }
+}
