@@ -173,6 +173,35 @@ namespace RefreshEventBridge
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void Finalize()
+        {
+            // Unadvises every sink still in the list and releases the connection point.
+            EnterLock(this);
+            try
+            {
+                if (connectionPoint != null)
+                {
+                    int count = GetSinkCount(sinkHelpers);
+                    for (int index = 0; index < count; index++)
+                    {
+                        UnadviseCookie(connectionPoint, ((Microsoft.Office.Interop.Excel.RefreshEvents_SinkHelper)GetSinkAt(sinkHelpers, index)).m_dwCookie);
+                    }
+                    ReleaseConnectionPoint(connectionPoint);
+                }
+            }
+            finally
+            {
+                ExitLock(this);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void InitializeBase(object instance)
+        {
+            // The base constructor call: C# has already run object's constructor.
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EnterLock(object lockObject)
         {
             System.Threading.Monitor.Enter(lockObject);
@@ -232,7 +261,7 @@ namespace RefreshEventBridge
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void PrepareInterop()
         {
-            AppStartup.StartupHelper.Initialize();
+            AppStartup.StartupHelper.tMu7GWazWMiUG();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -53,7 +53,7 @@ namespace Register {
         }
 
         private static string GetResourceString(int id) {
-            return (string)ResourceStrings.GetString(id);
+            return (string)ResourceStrings.xeDcUHZBMQ(id);
         }
     }
 }

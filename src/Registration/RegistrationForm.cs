@@ -308,6 +308,11 @@ namespace Registration
 			StartupHelper.tMu7GWazWMiUG();
 		}
 
+		internal static void S1pUeVR11LRR60xmGHl(object instance)
+		{
+			// The base constructor call: C# has already run Form's constructor.
+		}
+
 		internal static object ResolveString(int id)
 		{
 			return StringResources.ResourceStrings.xeDcUHZBMQ(id);

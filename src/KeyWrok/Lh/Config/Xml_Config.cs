@@ -196,6 +196,11 @@ namespace KeyWrok.Lh.Config
             AppStartup.StartupHelper.tMu7GWazWMiUG();
         }
         
+        internal static void p4a48l9c88wcSlZMWw(object c)
+        {
+            // The base constructor call: C# has already run object's constructor.
+        }
+        
         internal static bool IsBlank(object c)
         {
             return string.IsNullOrWhiteSpace(((string)(c)));

@@ -3,7 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using Microsoft.VisualBasic.CompilerServices;
-using ngs1ENeDZ8W8S3GAf3o;
+using StringResources;
 
 namespace KeyWrok.Lh.Security
 {
