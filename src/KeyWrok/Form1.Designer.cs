@@ -5,7 +5,28 @@ namespace KeyWrok {
 
     public partial class Form1 : System.Windows.Forms.Form {
 
-        internal virtual System.Windows.Forms.Button Button1 {
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Button firstButton, secondButton, thirdButton, fourthButton, fifthButton, sixthButton, seventhButton, eighthButton;
+        internal System.Windows.Forms.Button btn_Cancel, btn_Settings;
+        private System.Windows.Forms.ListBox pageListBox;
+        private System.Windows.Forms.TextBox searchTextBox;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        internal System.Windows.Forms.SaveFileDialog SaveDialogFile;
+        private System.Windows.Forms.ListView resultListView;
+        internal System.Windows.Forms.ColumnHeader col_DetailsOfAction, col_ExecutionResult;
+        internal System.Windows.Forms.ContextMenuStrip clsItemOfListView;
+        internal System.Windows.Forms.ToolStripMenuItem mnuRemoveComboItem;
+        private System.Windows.Forms.Label firstLabel, secondLabel, thirdLabel;
+        private System.Windows.Forms.Panel resultPanel;
+        internal System.Windows.Forms.StatusStrip clsStatusStrip;
+        private System.Windows.Forms.ToolStripStatusLabel secondStatusLabel, thirdStatusLabel;
+        internal System.Windows.Forms.Timer ActionTimer;
+        internal System.Windows.Forms.CheckBox chk_FindMaster;
+        internal System.Windows.Forms.ComboBox lbl_Action;
+        internal bool isLicensed;
+        private int errorCode;
+
+        internal virtual System.Windows.Forms.Button btn_CloudActionPackage {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return firstButton;
@@ -23,7 +44,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.ListBox ListBox1 {
+        internal virtual System.Windows.Forms.ListBox lst_ActionTypes {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return pageListBox;
@@ -34,7 +55,7 @@ namespace KeyWrok {
                 this.pageListBox = value;
             }
         }
-        internal virtual System.Windows.Forms.TextBox TextBox_搜索 {
+        internal virtual System.Windows.Forms.TextBox ActionCounter {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return searchTextBox;
@@ -45,7 +66,7 @@ namespace KeyWrok {
                 this.searchTextBox = value;
             }
         }
-        internal virtual System.Windows.Forms.Button Button2 {
+        internal virtual System.Windows.Forms.Button btn_Upwards {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return secondButton;
@@ -63,7 +84,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.Button Button3 {
+        internal virtual System.Windows.Forms.Button btn_ViewPathOfMSExcel {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return thirdButton;
@@ -81,7 +102,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.Button Button4 {
+        internal virtual System.Windows.Forms.Button btn_SelectActionNumber {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return fourthButton;
@@ -99,7 +120,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.Button Button5 {
+        internal virtual System.Windows.Forms.Button btn_ResetAll {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return fifthButton;
@@ -117,7 +138,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.Button Button6 {
+        internal virtual System.Windows.Forms.Button btn_Play {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return sixthButton;
@@ -135,7 +156,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.OpenFileDialog OpenFileDialog1 {
+        internal virtual System.Windows.Forms.OpenFileDialog OpenDialogFile {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return openFileDialog;
@@ -149,15 +170,15 @@ namespace KeyWrok {
 
         [System.Diagnostics.DebuggerNonUserCode()]
         internal virtual System.Windows.Forms.SaveFileDialog GetSaveFileDialog() {
-            return saveFileDialog;
+            return SaveDialogFile;
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SetSaveFileDialog(System.Windows.Forms.SaveFileDialog WithEventsValue) {
-            this.saveFileDialog = WithEventsValue;
+            this.SaveDialogFile = WithEventsValue;
         }
-        internal virtual System.Windows.Forms.Button Button7 {
+        internal virtual System.Windows.Forms.Button btn_Cls_actionListView {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return seventhButton;
@@ -175,7 +196,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.Button Button8 {
+        internal virtual System.Windows.Forms.Button btn_ActionsList {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return eighthButton;
@@ -193,7 +214,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.ListView ListView1 {
+        internal virtual System.Windows.Forms.ListView cls_lstActionsList {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return resultListView;
@@ -216,26 +237,26 @@ namespace KeyWrok {
         }
         [System.Diagnostics.DebuggerNonUserCode()]
         internal virtual System.Windows.Forms.ColumnHeader GetColumnHeader1() {
-            return firstColumnHeader;
+            return col_DetailsOfAction;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SetColumnHeader1(System.Windows.Forms.ColumnHeader WithEventsValue) {
-            this.firstColumnHeader = WithEventsValue;
+            this.col_DetailsOfAction = WithEventsValue;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         internal virtual System.Windows.Forms.ColumnHeader GetColumnHeader2() {
-            return secondColumnHeader;
+            return col_ExecutionResult;
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         internal virtual void SetColumnHeader2(System.Windows.Forms.ColumnHeader WithEventsValue) {
-            this.secondColumnHeader = WithEventsValue;
+            this.col_ExecutionResult = WithEventsValue;
         }
-        internal virtual System.Windows.Forms.Label Label1 {
+        internal virtual System.Windows.Forms.Label lbl_InfoOfModePriority {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return firstLabel;
@@ -246,7 +267,7 @@ namespace KeyWrok {
                 this.firstLabel = value;
             }
         }
-        internal virtual System.Windows.Forms.Label Label2 {
+        internal virtual System.Windows.Forms.Label txt_RBG {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return secondLabel;
@@ -257,7 +278,7 @@ namespace KeyWrok {
                 this.secondLabel = value;
             }
         }
-        internal virtual System.Windows.Forms.Label Label3 {
+        internal virtual System.Windows.Forms.Label txt_newActionNumber {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return thirdLabel;
@@ -268,7 +289,7 @@ namespace KeyWrok {
                 this.thirdLabel = value;
             }
         }
-        internal virtual System.Windows.Forms.Panel Panel1 {
+        internal virtual System.Windows.Forms.Panel pnl_Info {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return resultPanel;
@@ -279,7 +300,7 @@ namespace KeyWrok {
                 this.resultPanel = value;
             }
         }
-        internal virtual System.Windows.Forms.ToolStripStatusLabel ToolStripStatusLabel2 {
+        internal virtual System.Windows.Forms.ToolStripStatusLabel stl_BottomSummeryRecord {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return secondStatusLabel;
@@ -297,7 +318,7 @@ namespace KeyWrok {
                 }
             }
         }
-        internal virtual System.Windows.Forms.ToolStripStatusLabel ToolStripStatusLabel3 {
+        internal virtual System.Windows.Forms.ToolStripStatusLabel stl_Settings {
             [System.Diagnostics.DebuggerNonUserCode()]
             get {
                 return thirdStatusLabel;
@@ -310,7 +331,7 @@ namespace KeyWrok {
         }
         [System.Diagnostics.DebuggerNonUserCode()]
         internal virtual System.Windows.Forms.Timer GetTimer() {
-            return timer;
+            return ActionTimer;
         }
     }
 }

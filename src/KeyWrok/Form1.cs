@@ -27,7 +27,7 @@ namespace KeyWrok
       {
         HttpWebRequest httpWebRequest = (HttpWebRequest)this.CreateWebRequest(url);
         this.SetServicePointFlag(this.GetServicePoint(httpWebRequest), true);
-        this.AddHeader(this.GetHeaders(httpWebRequest), "User-Agent", "Mozilla/5.0 (compatible; MSIE 8.0; Windows NT 6.1; WOW64; Trident/4.0; SLCC2; .NET CLR 2.0.50727; .NET CLR 3.5.30729; SV1; .NET CLR 1.1.4322; .NET CLR 3.0.30618)");
+        this.SetUserAgent(httpWebRequest, "Mozilla/5.0 (compatible; MSIE 8.0; Windows NT 6.1; WOW64; Trident/4.0; SLCC2; .NET CLR 2.0.50727; .NET CLR 3.5.30729; SV1; .NET CLR 1.1.4322; .NET CLR 3.0.30618)");
         this.SetAccept(httpWebRequest, "text/html, application/xhtml+xml, */*");
         this.AddHeader(this.GetHeaders(httpWebRequest), "Cache-Control", "no-cache");
         this.SetMethod(httpWebRequest, "GET");
@@ -244,9 +244,8 @@ namespace KeyWrok
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnStampTimeClicked(object sender, EventArgs e)
     {
-      // "hh" is the 12-hour clock, so afternoon times read like morning ones; index 1 requires at
-      // least two status-strip items.
-      this.SetItemText(this.GetToolStripItemAt(this.GetToolStripItems(this.GetStatusStrip(this)), 1), this.ConcatStrings("工具-", this.GetCurrentTime().ToString("yyyyMMddhhmmss")));
+      // "HH" is the 24-hour clock; index 1 requires at least two status-strip items.
+      this.SetItemText(this.GetToolStripItemAt(this.GetToolStripItems(this.GetStatusStrip(this)), 1), this.ConcatStrings("工具-", this.GetCurrentTime().ToString("yyyyMMddHHmmss")));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,7 +280,7 @@ namespace KeyWrok
     {
       try
       {
-        Xml_Config xml_Config = new Xml_Config(Conversions.ToString(this.ConcatStrings(this.GetStartupPath(), "./HKey.xml")));
+        Xml_Config xml_Config = new Xml_Config(Conversions.ToString(this.ConcatStrings(this.GetStartupPath(), "/HKey.xml")));
         // Both hotkey values are written to HKey.xml in the startup folder before the switch file
         // is looked at.
         this.SetConfigValue(xml_Config, "HKey", SharedKeys.AppKeys.FirstValue);
@@ -302,6 +301,529 @@ namespace KeyWrok
         this.ClearError();
         ProjectData.ClearProjectError();
       }
+    }
+
+    public Form1()
+    {
+      this.InitializeComponent();
+      this.ActionTimer.Tick += new EventHandler(this.OnStampTimeClicked);
+      this.Load += new EventHandler(this.OnUpdateStatusClicked);
+      this.mnuRemoveComboItem.Click += new EventHandler(this.OnRefreshClicked);
+      this.chk_FindMaster.Click += new EventHandler(this.OnCheckAccessClicked);
+      this.btn_Settings.Click += new EventHandler(this.ShowResultMessage);
+      this.LoadConfiguration();
+      // A licence already in place is applied at start, as after registering.
+      if (this.VerifyRegistration(SharedKeys.AppKeys.Primary))
+      {
+        this.ApplyRegistration();
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void PopulatePages(object sender, EventArgs e)
+    {
+      // One result row per page-list item, in order: the item, then its charset meta tag count.
+      foreach (object item in (ListBox.ObjectCollection)this.GetListBoxItems(this.GetListBox(this)))
+      {
+        string page = Conversions.ToString(item);
+        ((ListView.ListViewItemCollection)this.GetListViewItems(this.GetListView(this))).Add(new ListViewItem(new string[] { page, this.FetchPageText(page) }));
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void SaveResults(object sender, EventArgs e)
+    {
+      bool flag = !(this.ShowFileDialog(this.InvokeFormMethod(this)) == DialogResult.OK);
+      if (!flag)
+      {
+        // One line per result row, its two columns separated by a tab, in the encoding the import reads.
+        List<string> lines = new List<string>();
+        foreach (ListViewItem item in (ListView.ListViewItemCollection)this.GetListViewItems(this.GetListView(this)))
+        {
+          lines.Add(this.GetItemText(item) + "\t" + this.GetSubItemText(this.GetSubItemAt(this.GetSubItems(item), 1)));
+        }
+        File.WriteAllLines((string)this.GetFileName(this.InvokeFormMethod(this)), lines, this.GetDefaultEncoding());
+      }
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void ConfirmAction(object sender, EventArgs e)
+    {
+      // Yes closes the main window, which ends the program.
+      if ((MsgBoxResult)this.ShowMessageBox("确定要退出吗?", MsgBoxStyle.YesNo, "") == MsgBoxResult.Yes)
+      {
+        this.Close();
+      }
+    }
+
+    private void ApplyRegistration()
+    {
+      this.isLicensed = true;
+    }
+
+    internal object GetListBox(object c)
+    {
+      return ((Form1)(c)).lst_ActionTypes;
+    }
+
+    internal object GetInputBox(object c)
+    {
+      return ((Form1)(c)).ActionCounter;
+    }
+
+    internal object GetListView(object c)
+    {
+      return ((Form1)(c)).cls_lstActionsList;
+    }
+
+    internal object GetStatusStrip(object c)
+    {
+      return ((Form1)(c)).clsStatusStrip;
+    }
+
+    internal object GetOpenFileDialog(object c)
+    {
+      return ((Form1)(c)).OpenDialogFile;
+    }
+
+    internal object InvokeFormMethod(object c)
+    {
+      return ((Form1)(c)).GetSaveFileDialog();
+    }
+
+    internal object GetProgressControl(object c)
+    {
+      return ((Form1)(c)).lbl_InfoOfModePriority;
+    }
+
+    internal object GetCountLabel(object c)
+    {
+      return ((Form1)(c)).txt_newActionNumber;
+    }
+
+    internal void SetBusyState(object c, bool e)
+    {
+      ((Control)(c)).Visible = e;
+    }
+
+    internal object GetSettingsValue()
+    {
+      return ComputerServices.AppHost.hK37RHmrEe;
+    }
+
+    internal object GetFileSystem(object c)
+    {
+      return ((Microsoft.VisualBasic.Devices.ServerComputer)(c)).FileSystem;
+    }
+
+    internal object GetSpecialDirectories(object c)
+    {
+      return ((Microsoft.VisualBasic.MyServices.FileSystemProxy)(c)).SpecialDirectories;
+    }
+
+    internal object GetDesktopPath(object c)
+    {
+      return ((Microsoft.VisualBasic.MyServices.SpecialDirectoriesProxy)(c)).Desktop;
+    }
+
+    internal object GetLogDirectory()
+    {
+      return AppDomain.CurrentDomain.BaseDirectory;
+    }
+
+    internal void WriteAllText(object c, object e, object o, bool s)
+    {
+      ((Microsoft.VisualBasic.MyServices.FileSystemProxy)(c)).WriteAllText(((string)(e)), ((string)(o)), s);
+    }
+
+    internal void ClearError()
+    {
+      Information.Err().Clear();
+    }
+
+    internal object ConvertIntToObject(int c)
+    {
+      return StringResources.ResourceStrings.xeDcUHZBMQ(c);
+    }
+
+    internal int CompareStrings(object c, object e, bool o)
+    {
+      return Operators.CompareString(((string)(c)), ((string)(e)), o);
+    }
+
+    internal object ShowMessageBox(object c, MsgBoxStyle e, object o)
+    {
+      return Interaction.MsgBox(c, e, o);
+    }
+
+    internal object StartProcess(object c)
+    {
+      return System.Diagnostics.Process.Start(((string)(c)));
+    }
+
+    internal bool VerifyRegistration(object c)
+    {
+      return Register.Basis.VerifyData(((string)(c)));
+    }
+
+    internal void RegisterKey(object c)
+    {
+      Register.Basis.ShowRegisterDialog(((string)(c)));
+    }
+
+    internal void CallBaseDispose(object c, bool e)
+    {
+      base.Dispose(e);
+    }
+
+    internal void DisposeObject(object c)
+    {
+      ((IDisposable)(c)).Dispose();
+    }
+
+    internal object GetTypeFromClsid(object c)
+    {
+      return Type.GetTypeFromCLSID(((Guid)(c)));
+    }
+
+    internal object CreateInstance(object c)
+    {
+      return Activator.CreateInstance(((Type)(c)));
+    }
+
+    internal object ToMissingArgument(object c)
+    {
+      return c;
+    }
+
+    internal void CloseWorkbooks(object c)
+    {
+      ((Excel.Workbooks)(c)).Close();
+    }
+
+    internal void QuitExcel(object c)
+    {
+      ((Excel.Application)(c)).Quit();
+    }
+
+    internal object CreateWebRequest(object c)
+    {
+      return WebRequest.Create(((string)(c)));
+    }
+
+    internal object GetServicePoint(object c)
+    {
+      return ((HttpWebRequest)(c)).ServicePoint;
+    }
+
+    internal void SetServicePointFlag(object c, bool e)
+    {
+      ((ServicePoint)(c)).Expect100Continue = e;
+    }
+
+    internal object GetHeaders(object c)
+    {
+      return ((HttpWebRequest)(c)).Headers;
+    }
+
+    internal void AddHeader(object c, object e, object o)
+    {
+      ((WebHeaderCollection)(c)).Add(((string)(e)), ((string)(o)));
+    }
+
+    internal void SetUserAgent(object c, object e)
+    {
+      ((HttpWebRequest)(c)).UserAgent = ((string)(e));
+    }
+
+    internal void SetAccept(object c, object e)
+    {
+      ((HttpWebRequest)(c)).Accept = ((string)(e));
+    }
+
+    internal void SetMethod(object c, object e)
+    {
+      ((HttpWebRequest)(c)).Method = ((string)(e));
+    }
+
+    internal void SetRequestProperty(object c, object e)
+    {
+      ((HttpWebRequest)(c)).ContentType = ((string)(e));
+    }
+
+    internal void SetKeepAlive(object c, bool e)
+    {
+      ((HttpWebRequest)(c)).KeepAlive = e;
+    }
+
+    internal void SetRequestLanguage(object c, object e)
+    {
+      ((HttpWebRequest)(c)).Headers[HttpRequestHeader.AcceptLanguage] = ((string)(e));
+    }
+
+    internal void SetTimeout(object c, int e)
+    {
+      ((HttpWebRequest)(c)).Timeout = e;
+    }
+
+    internal void SetRequestAttribute(object c, object e)
+    {
+      ((HttpWebRequest)(c)).Referer = ((string)(e));
+    }
+
+    internal object GetResponse(object c)
+    {
+      return ((HttpWebRequest)(c)).GetResponse();
+    }
+
+    internal object GetResponseStream(object c)
+    {
+      return ((HttpWebResponse)(c)).GetResponseStream();
+    }
+
+    internal object GetEncoding(object c)
+    {
+      return Encoding.GetEncoding(((string)(c)));
+    }
+
+    internal object ReadToEnd(object c)
+    {
+      return ((StreamReader)(c)).ReadToEnd();
+    }
+
+    internal void CloseResponse(object c)
+    {
+      ((HttpWebResponse)(c)).Close();
+    }
+
+    internal void AbortRequest(object c)
+    {
+      ((HttpWebRequest)(c)).Abort();
+    }
+
+    internal object GetDocument(object c)
+    {
+      return ((HtmlAgilityPack.HtmlDocument)(c)).DocumentNode;
+    }
+
+    internal void LoadHtml(object c, object e)
+    {
+      ((HtmlNode)(c)).OwnerDocument.LoadHtml(((string)(e)));
+    }
+
+    internal object SelectNodes(object c, object e)
+    {
+      return ((HtmlNode)(c)).SelectNodes(((string)(e)));
+    }
+
+    internal bool IsEmptyResult(object c)
+    {
+      return Information.IsNothing(c);
+    }
+
+    internal int GetNodeCount(object c)
+    {
+      return ((HtmlNodeCollection)(c)).Count;
+    }
+
+    internal object ConcatStrings(object c, object e)
+    {
+      return string.Concat(((string)(c)), ((string)(e)));
+    }
+
+    internal object ConcatThreeStrings(object c, object e, object o)
+    {
+      return string.Concat(((string)(c)), ((string)(e)), ((string)(o)));
+    }
+
+    internal object ConcatFourStrings(object c, object e, object o, object s)
+    {
+      return string.Concat(((string)(c)), ((string)(e)), ((string)(o)), ((string)(s)));
+    }
+
+    internal object GetExceptionMessage(object c)
+    {
+      return ((Exception)(c)).Message;
+    }
+
+    internal object IntToText(int c)
+    {
+      return c.ToString();
+    }
+
+    internal object GetText(object c)
+    {
+      return ((Control)(c)).Text;
+    }
+
+    internal void SetLabelText(object c, object e)
+    {
+      ((Control)(c)).Text = ((string)(e));
+    }
+
+    internal object GetListBoxItems(object c)
+    {
+      return ((ListBox)(c)).Items;
+    }
+
+    internal object AddItem(object c, object e)
+    {
+      return ((ListBox.ObjectCollection)(c)).Add(e);
+    }
+
+    internal void ClearItems(object c)
+    {
+      ((ListBox.ObjectCollection)(c)).Clear();
+    }
+
+    internal void SetFileFilter(object c, object e)
+    {
+      ((FileDialog)(c)).Filter = ((string)(e));
+    }
+
+    internal DialogResult ShowFileDialog(object c)
+    {
+      return ((CommonDialog)(c)).ShowDialog();
+    }
+
+    internal object GetFileName(object c)
+    {
+      return ((FileDialog)(c)).FileName;
+    }
+
+    internal void SetFileName(object c, object e)
+    {
+      ((FileDialog)(c)).FileName = ((string)(e));
+    }
+
+    internal void SetInitialDirectory(object c, object e)
+    {
+      ((FileDialog)(c)).InitialDirectory = ((string)(e));
+    }
+
+    internal object ReadAllLines(object c, object e)
+    {
+      return File.ReadAllLines(((string)(c)), ((Encoding)(e)));
+    }
+
+    internal Encoding GetDefaultEncoding()
+    {
+      return Encoding.Default;
+    }
+
+    internal DateTime GetCurrentTime()
+    {
+      return DateTime.Now;
+    }
+
+    internal object GetListViewItems(object c)
+    {
+      return ((ListView)(c)).Items;
+    }
+
+    internal int GetListViewItemCount(object c)
+    {
+      return ((ListView.ListViewItemCollection)(c)).Count;
+    }
+
+    internal object GetListViewItemAt(object c, int e)
+    {
+      return ((ListView.ListViewItemCollection)(c))[e];
+    }
+
+    internal void ClearListViewItems(object c)
+    {
+      ((ListView.ListViewItemCollection)(c)).Clear();
+    }
+
+    internal object GetItemText(object c)
+    {
+      return ((ListViewItem)(c)).Text;
+    }
+
+    internal object GetSubItems(object c)
+    {
+      return ((ListViewItem)(c)).SubItems;
+    }
+
+    internal object GetSubItemAt(object c, int e)
+    {
+      return ((ListViewItem.ListViewSubItemCollection)(c))[e];
+    }
+
+    internal object GetSubItemText(object c)
+    {
+      return ((ListViewItem.ListViewSubItem)(c)).Text;
+    }
+
+    internal int GetClientWidth(object c)
+    {
+      return ((Form)(c)).ClientSize.Width;
+    }
+
+    internal object TruncateValue(double c)
+    {
+      return Math.Truncate(c);
+    }
+
+    internal object RoundValue(object c)
+    {
+      return Math.Round(((double)(c)));
+    }
+
+    internal object GetToolStripItems(object c)
+    {
+      return ((ToolStrip)(c)).Items;
+    }
+
+    internal object GetToolStripItemAt(object c, int e)
+    {
+      return ((ToolStripItemCollection)(c))[e];
+    }
+
+    internal object GetItemEnumerator(object c)
+    {
+      return ((ToolStripItemCollection)(c)).GetEnumerator();
+    }
+
+    internal bool MoveToNext(object c)
+    {
+      return ((IEnumerator)(c)).MoveNext();
+    }
+
+    internal object GetCurrentItem(object c)
+    {
+      return ((IEnumerator)(c)).Current;
+    }
+
+    internal void SetItemWidth(object c, int e)
+    {
+      ((ToolStripItem)(c)).Width = e;
+    }
+
+    internal void SetItemText(object c, object e)
+    {
+      ((ToolStripItem)(c)).Text = ((string)(e));
+    }
+
+    internal object GetStartupPath()
+    {
+      return Application.StartupPath;
+    }
+
+    internal void SetConfigValue(object c, object e, object o)
+    {
+      ((Xml_Config)(c)).Write(((string)(e)), ((string)(o)));
+    }
+
+    internal bool FileExists(object c)
+    {
+      return File.Exists(((string)(c)));
+    }
+
+    internal void DeleteFile(object c)
+    {
+      File.Delete(((string)(c)));
     }
   }
 }
