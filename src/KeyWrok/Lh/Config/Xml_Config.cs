@@ -189,6 +189,7 @@ namespace KeyWrok.Lh.Config
                     }
                 }
             }
+            SaveDocument(_document, _fileName);
         }
         
         internal static void Bootstrap()
