@@ -166,14 +166,20 @@ namespace RefreshEventBridge
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Dispose()
         {
-            // Finalize runs directly, then finalization is suppressed, so the finalizer does not
-            // run a second time for this instance.
+            // The finalizer's release runs directly, then finalization is suppressed, so the
+            // finalizer does not run it a second time for this instance.
             CallFinalize(this);
             SuppressFinalization(this);
         }
 
+        ~RefreshEventForwarder()
+        {
+            // The garbage collector's finalizer: a forwarder never disposed is released the same way.
+            UnadviseAllSinks();
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void Finalize()
+        private void UnadviseAllSinks()
         {
             // Unadvises every sink still in the list and releases the connection point.
             EnterLock(this);
@@ -267,7 +273,7 @@ namespace RefreshEventBridge
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void CallFinalize(object instance)
         {
-            ((RefreshEventForwarder)instance).Finalize();
+            ((RefreshEventForwarder)instance).UnadviseAllSinks();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 using RefreshEventBridge;
@@ -37,6 +38,16 @@ namespace KeyWrok.Tests
             forwarder.remove_AfterRefresh(second);
             forwarder.remove_BeforeRefresh(before);
             Assert.Equal(new[] { 3, 2 }, source.Unadvised);
+            // The source is no COM object, so the release the finalizer ends with cannot run here.
+            GC.SuppressFinalize(forwarder);
+        }
+
+        [Fact]
+        public void TheGarbageCollectorRunsTheForwardersOwnFinalizer()
+        {
+            MethodInfo finalizer = typeof(RefreshEventForwarder).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(typeof(RefreshEventForwarder), finalizer.DeclaringType);
+            Assert.Equal(typeof(object), finalizer.GetBaseDefinition().DeclaringType);
         }
     }
 }
