@@ -188,6 +188,9 @@ namespace KeyWrok.Lh.Config
                         element = ((XmlElement)(GetNodeAt(nodes, 0)));
                     }
                 }
+                else {
+                    break;
+                }
             }
             SaveDocument(_document, _fileName);
         }
