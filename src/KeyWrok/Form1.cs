@@ -23,6 +23,7 @@ namespace KeyWrok
     private string FetchPageText(string url)
     {
       string text;
+      HttpWebResponse httpWebResponse = null;
       try
       {
         HttpWebRequest httpWebRequest = (HttpWebRequest)this.CreateWebRequest(url);
@@ -40,15 +41,15 @@ namespace KeyWrok
         // "0".
         this.SetTimeout(httpWebRequest, 20000);
         this.SetRequestAttribute(httpWebRequest, this.ConvertIntToObject(1568));
-        HttpWebResponse httpWebResponse = (HttpWebResponse)this.GetResponse(httpWebRequest);
+        httpWebResponse = (HttpWebResponse)this.GetResponse(httpWebRequest);
         Stream stream = (Stream)this.GetResponseStream(httpWebResponse);
         // The body is always decoded as gb2312 whatever the server declares, so pages in another
         // encoding can come back garbled, though counting meta tags still works on the markup.
         Encoding encoding = (Encoding)this.GetEncoding("gb2312");
         StreamReader streamReader = new StreamReader(stream, encoding);
         string text2 = (string)this.ReadToEnd(streamReader);
-        // The response is closed only on the success path; an exception thrown after GetResponse
-        // skips this and the abort.
+        // The response is closed here on the success path, and in the catch block when reading
+        // its body throws.
         this.CloseResponse(httpWebResponse);
         this.AbortRequest(httpWebRequest);
         HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
@@ -74,6 +75,10 @@ namespace KeyWrok
         // Logging goes through WriteErrorLog, which swallows its own failures, so this catch never
         // rethrows.
         this.WriteErrorLog(Conversions.ToString(this.ConcatStrings("捕获的错误:", this.GetExceptionMessage(ex2))));
+        if (httpWebResponse != null)
+        {
+          this.CloseResponse(httpWebResponse);
+        }
         text = (string)this.IntToText(0);
         ProjectData.ClearProjectError();
       }
@@ -138,9 +143,9 @@ namespace KeyWrok
         string v = message;
         string name = "-";
         DateTime now = DateTime.Now;
-        // The final true appends rather than overwrites. The date-time text from DateTime.Now goes
-        // into the written content along with the message.
-        this.WriteAllText(fileSystem, id, this.ConcatFourStrings(v, name, now.ToString(), ".txt"), true);
+        // The final true appends rather than overwrites: one .txt file a day, named by its date,
+        // takes each message with "-", its date-time text and a line end.
+        this.WriteAllText(fileSystem, this.ConcatThreeStrings(id, now.ToString("yyyyMMdd"), ".txt"), this.ConcatFourStrings(v, name, now.ToString(), Environment.NewLine), true);
       }
       catch (Exception ex)
       {

@@ -83,7 +83,7 @@ namespace KeyWrok.Tests
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             });
-            string log = AppDomain.CurrentDomain.BaseDirectory + "编码运算-";
+            string log = AppDomain.CurrentDomain.BaseDirectory + "编码运算-" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
             string before = File.Exists(log) ? File.ReadAllText(log) : "";
             form.lst_ActionTypes.Items.AddRange(new object[] { url, "http://127.0.0.1:1/" });
             form.btn_CloudActionPackage.PerformClick();
