@@ -33,13 +33,17 @@ namespace KeyWrok.Lh.Security
             byte[] bytes2 = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
             DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
             MemoryStream memoryStream = new MemoryStream();
-            CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider.CreateEncryptor(bytes, bytes2), CryptoStreamMode.Write);
+            ICryptoTransform transform = dESCryptoServiceProvider.CreateEncryptor(bytes, bytes2);
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
             StreamWriter streamWriter = new StreamWriter(cryptoStream);
             streamWriter.Write(data);
             streamWriter.Flush();
             cryptoStream.FlushFinalBlock();
             streamWriter.Flush();
             string result = Convert.ToBase64String(memoryStream.GetBuffer(), 0, checked((int)memoryStream.Length));
+            streamWriter.Dispose();
+            transform.Dispose();
+            dESCryptoServiceProvider.Dispose();
             return result;
         }
 
@@ -75,9 +79,14 @@ namespace KeyWrok.Lh.Security
             }
             DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
             MemoryStream memoryStream = new MemoryStream(array);
-            CryptoStream cryptoStream = new CryptoStream(memoryStream, dESCryptoServiceProvider.CreateDecryptor(bytes, bytes2), CryptoStreamMode.Read);
+            ICryptoTransform transform = dESCryptoServiceProvider.CreateDecryptor(bytes, bytes2);
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Read);
             StreamReader streamReader = new StreamReader(cryptoStream);
-            return streamReader.ReadToEnd();
+            string text = streamReader.ReadToEnd();
+            streamReader.Dispose();
+            transform.Dispose();
+            dESCryptoServiceProvider.Dispose();
+            return text;
         }
 
         internal static object LookupConstant(int index)
