@@ -4,7 +4,7 @@ namespace AppStartup
 {
     internal static class StartupHelper
     {
-        internal static void tMu7GWazWMiUG()
+        internal static void Initialize()
         {
         }
     }

@@ -267,7 +267,7 @@ namespace RefreshEventBridge
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void PrepareInterop()
         {
-            AppStartup.StartupHelper.tMu7GWazWMiUG();
+            AppStartup.StartupHelper.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

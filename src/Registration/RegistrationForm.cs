@@ -43,7 +43,7 @@ namespace Registration
 		{
 			// App services are initialized before anything else in the constructor.
 			InitializeAppServices();
-			S1pUeVR11LRR60xmGHl(this);
+			InitializeBase(this);
 			Load += RegistrationForm_Load;
 			LicenseKey = "";
 			// Controls are created last, so TextBox_HddCode exists before the Load handler fills
@@ -305,10 +305,10 @@ namespace Registration
 
 		internal static void InitializeAppServices()
 		{
-			StartupHelper.tMu7GWazWMiUG();
+			StartupHelper.Initialize();
 		}
 
-		internal static void S1pUeVR11LRR60xmGHl(object instance)
+		internal static void InitializeBase(object instance)
 		{
 			// The base constructor call: C# has already run Form's constructor.
 		}

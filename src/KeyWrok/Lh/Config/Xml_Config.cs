@@ -17,7 +17,7 @@ namespace KeyWrok.Lh.Config
         public Xml_Config(string xmlfilename="")
         {
             Bootstrap();
-            p4a48l9c88wcSlZMWw(this);
+            InitializeBase(this);
             _fileName = "";
             if (IsBlank(xmlfilename)) {
                 _fileName = ((string)(ConcatStrings(GetStartupPath(), GetStringResource(72))));
@@ -197,10 +197,10 @@ namespace KeyWrok.Lh.Config
         
         internal static void Bootstrap()
         {
-            AppStartup.StartupHelper.tMu7GWazWMiUG();
+            AppStartup.StartupHelper.Initialize();
         }
         
-        internal static void p4a48l9c88wcSlZMWw(object c)
+        internal static void InitializeBase(object c)
         {
             // The base constructor call: C# has already run object's constructor.
         }
