@@ -38,22 +38,22 @@ namespace KeyWrok
 			{
 				// The unlicensed message also carries errorCode; the licensed branch never
 				// includes it.
-				key = (string)ConcatThreeStrings(ConvertIntToObject(238), KeyData.Values.Identifier, ConvertIntToObject(3168));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3188));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3258));
-				key = (string)ConcatFourStrings(key, ConvertIntToObject(3294), errorCode.ToString(), ConvertIntToObject(3324));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3366));
+				key = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3168));
+				key = (string)ConcatStrings(key, GetStringResource(3188));
+				key = (string)ConcatStrings(key, GetStringResource(3258));
+				key = (string)ConcatFourStrings(key, GetStringResource(3294), errorCode.ToString(), GetStringResource(3324));
+				key = (string)ConcatStrings(key, GetStringResource(3366));
 			}
 			else
 			{
-				key = (string)ConcatThreeStrings(ConvertIntToObject(238), KeyData.Values.Identifier, ConvertIntToObject(3468));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3188));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3258));
-				key = (string)ConcatStrings(key, ConvertIntToObject(3488));
+				key = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3468));
+				key = (string)ConcatStrings(key, GetStringResource(3188));
+				key = (string)ConcatStrings(key, GetStringResource(3258));
+				key = (string)ConcatStrings(key, GetStringResource(3488));
 			}
 			// Both branches end with the same closing text, so it is appended once after the
 			// branch.
-			key = (string)ConcatStrings(key, ConvertIntToObject(3428));
+			key = (string)ConcatStrings(key, GetStringResource(3428));
 			// The empty title argument leaves the message box without a caption of its own.
 			ShowMessageBox(key, MsgBoxStyle.OkOnly, "");
 		}
@@ -61,7 +61,7 @@ namespace KeyWrok
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnHelpRequested(object c, EventArgs e)
 		{
-			StartProcess(ConvertIntToObject(3532));
+			StartProcess(GetStringResource(3532));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -27,20 +27,20 @@ namespace KeyWrok
       try
       {
         HttpWebRequest httpWebRequest = (HttpWebRequest)this.CreateWebRequest(url);
-        this.SetServicePointFlag(this.GetServicePoint(httpWebRequest), true);
+        this.SetExpect100Continue(this.GetServicePoint(httpWebRequest), true);
         this.SetUserAgent(httpWebRequest, "Mozilla/5.0 (compatible; MSIE 8.0; Windows NT 6.1; WOW64; Trident/4.0; SLCC2; .NET CLR 2.0.50727; .NET CLR 3.5.30729; SV1; .NET CLR 1.1.4322; .NET CLR 3.0.30618)");
         this.SetAccept(httpWebRequest, "text/html, application/xhtml+xml, */*");
         this.AddHeader(this.GetHeaders(httpWebRequest), "Cache-Control", "no-cache");
         this.SetMethod(httpWebRequest, "GET");
-        this.SetRequestProperty(httpWebRequest, this.ConvertIntToObject(1320));
+        this.SetContentType(httpWebRequest, this.GetStringResource(1320));
         this.SetKeepAlive(httpWebRequest, true);
-        this.AddHeader(this.GetHeaders(httpWebRequest), this.ConvertIntToObject(1420), "no-cache");
+        this.AddHeader(this.GetHeaders(httpWebRequest), this.GetStringResource(1420), "no-cache");
         this.AddHeader(this.GetHeaders(httpWebRequest), "Accept-Language", "zh-Hans-CN, zh-Hans; q=0.5");
-        this.SetRequestLanguage(httpWebRequest, "zh-CN");
+        this.SetAcceptLanguage(httpWebRequest, "zh-CN");
         // 20000 ms is a 20 second timeout; a slower server lands in the catch block and yields
         // "0".
         this.SetTimeout(httpWebRequest, 20000);
-        this.SetRequestAttribute(httpWebRequest, this.ConvertIntToObject(1568));
+        this.SetReferer(httpWebRequest, this.GetStringResource(1568));
         httpWebResponse = (HttpWebResponse)this.GetResponse(httpWebRequest);
         Stream stream = (Stream)this.GetResponseStream(httpWebResponse);
         // The body is always decoded as gb2312 whatever the server declares, so pages in another
@@ -53,8 +53,8 @@ namespace KeyWrok
         this.CloseResponse(httpWebResponse);
         this.AbortRequest(httpWebRequest);
         HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
-        this.LoadHtml(this.GetDocument(htmlDocument), text2);
-        HtmlNodeCollection htmlNodeCollection = (HtmlNodeCollection)this.SelectNodes(this.GetDocument(htmlDocument), "//meta[@charset]");
+        this.LoadHtml(this.GetDocumentNode(htmlDocument), text2);
+        HtmlNodeCollection htmlNodeCollection = (HtmlNodeCollection)this.SelectNodes(this.GetDocumentNode(htmlDocument), "//meta[@charset]");
         // The result is "0" both for pages without charset meta tags and for any failure, so the
         // caller cannot tell the two apart.
         bool flag = this.IsEmptyResult(htmlNodeCollection);
@@ -138,7 +138,7 @@ namespace KeyWrok
     {
       try
       {
-        object fileSystem = this.GetFileSystem(this.GetSettingsValue());
+        object fileSystem = this.GetFileSystem(this.GetComputer());
         string id = Conversions.ToString(this.ConcatStrings(this.GetLogDirectory(), "编码运算-"));
         string v = message;
         string name = "-";
@@ -164,14 +164,14 @@ namespace KeyWrok
       bool flag2 = !this.VerifyRegistration(SharedKeys.AppKeys.Primary);
       if (flag2)
       {
-        this.ShowMessageBox(this.ConvertIntToObject(464), MsgBoxStyle.OkOnly, "");
+        this.ShowMessageBox(this.GetStringResource(464), MsgBoxStyle.OkOnly, "");
       }
       else
       {
-        this.SetInitialDirectory(this.InvokeFormMethod(this), this.GetDesktopPath(this.GetSpecialDirectories(this.GetFileSystem(this.GetSettingsValue()))));
-        this.SetFileFilter(this.InvokeFormMethod(this), this.ConvertIntToObject(2764));
-        this.SetFileName(this.InvokeFormMethod(this), this.GetCurrentTime().ToString((string)this.ConvertIntToObject(2802)));
-        bool flag5 = !(this.ShowFileDialog(this.InvokeFormMethod(this)) == DialogResult.OK);
+        this.SetInitialDirectory(this.GetSaveFileDialog(this), this.GetDesktopPath(this.GetSpecialDirectories(this.GetFileSystem(this.GetComputer()))));
+        this.SetFileFilter(this.GetSaveFileDialog(this), this.GetStringResource(2764));
+        this.SetFileName(this.GetSaveFileDialog(this), this.GetCurrentTime().ToString((string)this.GetStringResource(2802)));
+        bool flag5 = !(this.ShowFileDialog(this.GetSaveFileDialog(this)) == DialogResult.OK);
         if (!flag5)
         {
           this.SetBusyState(this.GetProgressControl(this), true);
@@ -201,13 +201,13 @@ namespace KeyWrok
             application.Range["B" + checked(num3 + 2).ToString(), this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), this.GetSubItemText(this.GetSubItemAt(this.GetSubItems(this.GetListViewItemAt(this.GetListViewItems(this.GetListView(this)), num3)), 1)));
             num3 = checked(num3 + 1);
           }
-          ((Excel._Workbook)application.ActiveWorkbook).SaveAs(this.GetFileName(this.InvokeFormMethod(this)), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), Excel.XlSaveAsAccessMode.xlNoChange, this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value));
+          ((Excel._Workbook)application.ActiveWorkbook).SaveAs(this.GetFileName(this.GetSaveFileDialog(this)), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), Excel.XlSaveAsAccessMode.xlNoChange, this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value));
           // Closing the workbooks before quitting follows the save; if SaveAs throws, these steps
           // and the busy-state reset below are skipped and the Excel instance keeps running.
           this.CloseWorkbooks(application.Workbooks);
           this.QuitExcel(application);
           this.SetBusyState(this.GetProgressControl(this), false);
-          this.ShowMessageBox(this.ConvertIntToObject(2972), MsgBoxStyle.OkOnly, "");
+          this.ShowMessageBox(this.GetStringResource(2972), MsgBoxStyle.OkOnly, "");
         }
       }
     }
@@ -289,12 +289,12 @@ namespace KeyWrok
         // Both hotkey values are written to HKey.xml in the startup folder before the switch file
         // is looked at.
         this.SetConfigValue(xml_Config, "HKey", SharedKeys.AppKeys.FirstValue);
-        this.SetConfigValue(xml_Config, this.ConvertIntToObject(3122), SharedKeys.AppKeys.SecondValue);
+        this.SetConfigValue(xml_Config, this.GetStringResource(3122), SharedKeys.AppKeys.SecondValue);
         // The switch file is deleted once it is found, so its presence affects only one load.
-        bool hkswitch = this.FileExists(this.ConcatStrings(this.GetStartupPath(), this.ConvertIntToObject(3142)));
+        bool hkswitch = this.FileExists(this.ConcatStrings(this.GetStartupPath(), this.GetStringResource(3142)));
         if (hkswitch)
         {
-          this.DeleteFile(this.ConcatStrings(this.GetStartupPath(), this.ConvertIntToObject(3142)));
+          this.DeleteFile(this.ConcatStrings(this.GetStartupPath(), this.GetStringResource(3142)));
         }
       }
       catch (Exception ex)
@@ -338,7 +338,7 @@ namespace KeyWrok
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void SaveResults(object sender, EventArgs e)
     {
-      bool flag = !(this.ShowFileDialog(this.InvokeFormMethod(this)) == DialogResult.OK);
+      bool flag = !(this.ShowFileDialog(this.GetSaveFileDialog(this)) == DialogResult.OK);
       if (!flag)
       {
         // One line per result row, its two columns separated by a tab, in the encoding the import reads.
@@ -347,7 +347,7 @@ namespace KeyWrok
         {
           lines.Add(this.GetItemText(item) + "\t" + this.GetSubItemText(this.GetSubItemAt(this.GetSubItems(item), 1)));
         }
-        File.WriteAllLines((string)this.GetFileName(this.InvokeFormMethod(this)), lines, this.GetDefaultEncoding());
+        File.WriteAllLines((string)this.GetFileName(this.GetSaveFileDialog(this)), lines, this.GetDefaultEncoding());
       }
     }
 
@@ -391,7 +391,7 @@ namespace KeyWrok
       return ((Form1)(c)).OpenDialogFile;
     }
 
-    internal object InvokeFormMethod(object c)
+    internal object GetSaveFileDialog(object c)
     {
       return ((Form1)(c)).GetSaveFileDialog();
     }
@@ -411,7 +411,7 @@ namespace KeyWrok
       ((Control)(c)).Visible = e;
     }
 
-    internal object GetSettingsValue()
+    internal object GetComputer()
     {
       return ComputerServices.AppHost.hK37RHmrEe;
     }
@@ -446,7 +446,7 @@ namespace KeyWrok
       Information.Err().Clear();
     }
 
-    internal object ConvertIntToObject(int c)
+    internal object GetStringResource(int c)
     {
       return StringResources.ResourceStrings.xeDcUHZBMQ(c);
     }
@@ -521,7 +521,7 @@ namespace KeyWrok
       return ((HttpWebRequest)(c)).ServicePoint;
     }
 
-    internal void SetServicePointFlag(object c, bool e)
+    internal void SetExpect100Continue(object c, bool e)
     {
       ((ServicePoint)(c)).Expect100Continue = e;
     }
@@ -551,7 +551,7 @@ namespace KeyWrok
       ((HttpWebRequest)(c)).Method = ((string)(e));
     }
 
-    internal void SetRequestProperty(object c, object e)
+    internal void SetContentType(object c, object e)
     {
       ((HttpWebRequest)(c)).ContentType = ((string)(e));
     }
@@ -561,7 +561,7 @@ namespace KeyWrok
       ((HttpWebRequest)(c)).KeepAlive = e;
     }
 
-    internal void SetRequestLanguage(object c, object e)
+    internal void SetAcceptLanguage(object c, object e)
     {
       ((HttpWebRequest)(c)).Headers[HttpRequestHeader.AcceptLanguage] = ((string)(e));
     }
@@ -571,7 +571,7 @@ namespace KeyWrok
       ((HttpWebRequest)(c)).Timeout = e;
     }
 
-    internal void SetRequestAttribute(object c, object e)
+    internal void SetReferer(object c, object e)
     {
       ((HttpWebRequest)(c)).Referer = ((string)(e));
     }
@@ -606,7 +606,7 @@ namespace KeyWrok
       ((HttpWebRequest)(c)).Abort();
     }
 
-    internal object GetDocument(object c)
+    internal object GetDocumentNode(object c)
     {
       return ((HtmlAgilityPack.HtmlDocument)(c)).DocumentNode;
     }
