@@ -74,7 +74,7 @@ namespace KeyWrok {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler value_Click = new System.EventHandler(this.OnFormActivated);
+                System.EventHandler value_Click = new System.EventHandler(this.OnAddPageClicked);
                 if (this.secondButton != null) {
                     this.secondButton.Click -= value_Click;
                 }
@@ -110,7 +110,7 @@ namespace KeyWrok {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler value_Click = new System.EventHandler(this.OnCloseClicked);
+                System.EventHandler value_Click = new System.EventHandler(this.OnClearPagesClicked);
                 if (this.fourthButton != null) {
                     this.fourthButton.Click -= value_Click;
                 }
@@ -146,7 +146,7 @@ namespace KeyWrok {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler value_Click = new System.EventHandler(this.ConfirmAction);
+                System.EventHandler value_Click = new System.EventHandler(this.ConfirmExit);
                 if (this.sixthButton != null) {
                     this.sixthButton.Click -= value_Click;
                 }
@@ -222,8 +222,8 @@ namespace KeyWrok {
             [System.Diagnostics.DebuggerNonUserCode()]
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler value_SelectedIndexChanged = new System.EventHandler(this.OnShowRowCountClicked);
-                System.Windows.Forms.MouseEventHandler value_MouseDoubleClick = new System.Windows.Forms.MouseEventHandler(this.OnPlaceholderMouseDown);
+                System.EventHandler value_SelectedIndexChanged = new System.EventHandler(this.OnResultSelectionChanged);
+                System.Windows.Forms.MouseEventHandler value_MouseDoubleClick = new System.Windows.Forms.MouseEventHandler(this.OnPlaceholderMouseDoubleClick);
                 if (this.resultListView != null) {
                     this.resultListView.SelectedIndexChanged -= value_SelectedIndexChanged;
                     this.resultListView.MouseDoubleClick -= value_MouseDoubleClick;

@@ -70,7 +70,7 @@ namespace KeyWrok
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnPlaceholderMouseDown(object c, MouseEventArgs e)
+		private void OnPlaceholderMouseDoubleClick(object c, MouseEventArgs e)
 		{
 		}
 	}

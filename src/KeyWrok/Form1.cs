@@ -86,10 +86,10 @@ namespace KeyWrok
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnFormActivated(object sender, EventArgs e)
+    private void OnAddPageClicked(object sender, EventArgs e)
     {
-      // An empty input box adds nothing; any non-empty text is added again each time the form is
-      // activated, so repeats pile up as duplicates.
+      // An empty input box adds nothing; any non-empty text is added again on each click, so
+      // repeats pile up as duplicates.
       bool flag = this.CompareStrings(this.GetText(this.GetInputBox(this)), "", false) == 0;
       if (!flag)
       {
@@ -98,7 +98,7 @@ namespace KeyWrok
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnCloseClicked(object sender, EventArgs e)
+    private void OnClearPagesClicked(object sender, EventArgs e)
     {
       this.ClearItems(this.GetListBoxItems(this.GetListBox(this)));
     }
@@ -213,13 +213,13 @@ namespace KeyWrok
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnShowRowCountClicked(object sender, EventArgs e)
+    private void OnResultSelectionChanged(object sender, EventArgs e)
     {
       this.SetLabelText(this.GetCountLabel(this), this.ConcatStrings("共 ", this.GetListViewItemCount(this.GetListViewItems(this.GetListView(this))).ToString()));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnUpdateStatusClicked(object sender, EventArgs e)
+    private void OnFormLoad(object sender, EventArgs e)
     {
       // Each status item gets a third of the client width, e.g. 900 pixels gives 300 per item.
       int num = Convert.ToInt32(this.RoundValue(this.TruncateValue(this.GetClientWidth(this) / 3.0)));
@@ -247,14 +247,14 @@ namespace KeyWrok
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnStampTimeClicked(object sender, EventArgs e)
+    private void OnClockTick(object sender, EventArgs e)
     {
       // "HH" is the 24-hour clock; index 1 requires at least two status-strip items.
       this.SetItemText(this.GetToolStripItemAt(this.GetToolStripItems(this.GetStatusStrip(this)), 1), this.ConcatStrings("工具-", this.GetCurrentTime().ToString("yyyyMMddHHmmss")));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OnRefreshClicked(object sender, EventArgs e)
+    private void OnClearResultsClicked(object sender, EventArgs e)
     {
       this.ClearListViewItems(this.GetListViewItems(this.GetListView(this)));
     }
@@ -311,9 +311,9 @@ namespace KeyWrok
     public Form1()
     {
       this.InitializeComponent();
-      this.ActionTimer.Tick += new EventHandler(this.OnStampTimeClicked);
-      this.Load += new EventHandler(this.OnUpdateStatusClicked);
-      this.mnuRemoveComboItem.Click += new EventHandler(this.OnRefreshClicked);
+      this.ActionTimer.Tick += new EventHandler(this.OnClockTick);
+      this.Load += new EventHandler(this.OnFormLoad);
+      this.mnuRemoveComboItem.Click += new EventHandler(this.OnClearResultsClicked);
       this.chk_FindMaster.Click += new EventHandler(this.OnCheckAccessClicked);
       this.btn_Settings.Click += new EventHandler(this.ShowResultMessage);
       this.LoadConfiguration();
@@ -352,7 +352,7 @@ namespace KeyWrok
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void ConfirmAction(object sender, EventArgs e)
+    private void ConfirmExit(object sender, EventArgs e)
     {
       // Yes closes the main window, which ends the program.
       if ((MsgBoxResult)this.ShowMessageBox("确定要退出吗?", MsgBoxStyle.YesNo, "") == MsgBoxResult.Yes)

@@ -130,7 +130,7 @@ namespace KeyWrok.Tests
         }
 
         [Fact]
-        public void ConfirmActionClosesTheWindowOnYesOnly()
+        public void ConfirmExitClosesTheWindowOnYesOnly()
         {
             Ui.Run(() => form.btn_Play.PerformClick(), Ui.Reply(DialogResult.No));
             Assert.False(form.IsDisposed);
