@@ -34,7 +34,7 @@ namespace KeyWrok.Lh.Config
                 AppendNode(_document, declaration);
             }
             if (IsNothing(GetDocumentElement(_document))) {
-                XmlElement root = ((XmlElement)(CreateElement2(_document, GetStringResource(122))));
+                XmlElement root = ((XmlElement)(CreateElement(_document, GetStringResource(122))));
                 AppendNode(_document, root);
             }
             SaveDocument(_document, _fileName);
@@ -47,10 +47,10 @@ namespace KeyWrok.Lh.Config
             XmlElement element = ((XmlElement)(GetDocumentElement(_document)));
             for (int i = 0; i < parts.Length; i++) {
                 string name = parts[i];
-                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName2(element, name)));
+                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName(element, name)));
                 bool missing = (GetNodeCount(nodes) > 0) ? false : IsNothing(GetNodeAt(nodes, 0));
                 if (missing) {
-                    XmlElement child = ((XmlElement)(CreateElement2(_document, name)));
+                    XmlElement child = ((XmlElement)(CreateElement(_document, name)));
                     AppendNode(element, child);
                     element = child;
                 }
@@ -69,10 +69,10 @@ namespace KeyWrok.Lh.Config
             XmlElement element = ((XmlElement)(GetDocumentElement(_document)));
             for (int i = 0; i < parts.Length; i++) {
                 string name = parts[i];
-                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName2(element, name)));
+                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName(element, name)));
                 bool missing = (GetNodeCount(nodes) > 0) ? false : IsNothing(GetNodeAt(nodes, 0));
                 if (missing) {
-                    XmlElement child = ((XmlElement)(CreateElement2(_document, name)));
+                    XmlElement child = ((XmlElement)(CreateElement(_document, name)));
                     AppendNode(element, child);
                     element = child;
                 }
@@ -85,7 +85,7 @@ namespace KeyWrok.Lh.Config
                 SetAttributeValue(GetAttributeByName(GetAttributes(element), AttributeName), content);
             }
             else {
-                SetAttribute2(element, AttributeName, content);
+                SetAttribute(element, AttributeName, content);
             }
             SaveDocument(_document, _fileName);
         }
@@ -96,7 +96,7 @@ namespace KeyWrok.Lh.Config
                         '/'})));
             XmlElement element = ((XmlElement)(GetDocumentElement(_document)));
             for (int i = 0; i < parts.Length; i++) {
-                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName2(element, parts[i])));
+                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName(element, parts[i])));
                 bool found = (GetNodeCount(nodes) > 0) && !IsNothing(GetNodeAt(nodes, 0));
                 if (!found) {
                     return defaultvales;
@@ -116,7 +116,7 @@ namespace KeyWrok.Lh.Config
                         '/'})));
             XmlElement element = ((XmlElement)(GetDocumentElement(_document)));
             for (int i = 0; i < parts.Length; i++) {
-                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName2(element, parts[i])));
+                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName(element, parts[i])));
                 bool found = (GetNodeCount(nodes) > 0) && !IsNothing(GetNodeAt(nodes, 0));
                 if (!found) {
                     return defaultvales;
@@ -137,8 +137,7 @@ namespace KeyWrok.Lh.Config
         {
             get
             {
-                XmlDocument c = _document;
-                return c;
+                return _document;
             }
             set
             {
@@ -159,7 +158,6 @@ namespace KeyWrok.Lh.Config
                 }
                 catch (Exception exception1) {
                     SetLastError(exception1);
-                    Exception ex = exception1;
                     c = "";
                     ClearLastError();
                 }
@@ -178,7 +176,7 @@ namespace KeyWrok.Lh.Config
                         '/'})));
             XmlElement element = ((XmlElement)(GetDocumentElement(_document)));
             for (int i = 0; i < parts.Length; i++) {
-                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName2(element, parts[i])));
+                XmlNodeList nodes = ((XmlNodeList)(GetElementsByTagName(element, parts[i])));
                 bool found = (GetNodeCount(nodes) > 0) && !IsNothing(GetNodeAt(nodes, 0));
                 if (found) {
                     if (i == parts.Length - 1) {
@@ -255,7 +253,7 @@ namespace KeyWrok.Lh.Config
             return Information.IsNothing(c);
         }
         
-        internal static object CreateElement2(object c, object e)
+        internal static object CreateElement(object c, object e)
         {
             return ((XmlDocument)(c)).CreateElement(((string)(e)));
         }
@@ -270,7 +268,7 @@ namespace KeyWrok.Lh.Config
             return ((string)(c)).Split(((char[])(e)));
         }
         
-        internal static object GetElementsByTagName2(object c, object e)
+        internal static object GetElementsByTagName(object c, object e)
         {
             return ((XmlElement)(c)).GetElementsByTagName(((string)(e)));
         }
@@ -305,7 +303,7 @@ namespace KeyWrok.Lh.Config
             ((XmlAttribute)(c)).Value = ((string)(e));
         }
         
-        internal static void SetAttribute2(object c, object e, object o)
+        internal static void SetAttribute(object c, object e, object o)
         {
             ((XmlElement)(c)).SetAttribute(((string)(e)), ((string)(o)));
         }
