@@ -32,30 +32,30 @@ namespace KeyWrok
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowResultMessage(object c, EventArgs e)
 		{
-			string key = "";
+			string message = "";
 			bool isUnlicensed = !isLicensed;
 			if (isUnlicensed)
 			{
 				// The unlicensed message also carries errorCode; the licensed branch never
 				// includes it.
-				key = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3168));
-				key = (string)ConcatStrings(key, GetStringResource(3188));
-				key = (string)ConcatStrings(key, GetStringResource(3258));
-				key = (string)ConcatFourStrings(key, GetStringResource(3294), errorCode.ToString(), GetStringResource(3324));
-				key = (string)ConcatStrings(key, GetStringResource(3366));
+				message = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3168));
+				message = (string)ConcatStrings(message, GetStringResource(3188));
+				message = (string)ConcatStrings(message, GetStringResource(3258));
+				message = (string)ConcatFourStrings(message, GetStringResource(3294), errorCode.ToString(), GetStringResource(3324));
+				message = (string)ConcatStrings(message, GetStringResource(3366));
 			}
 			else
 			{
-				key = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3468));
-				key = (string)ConcatStrings(key, GetStringResource(3188));
-				key = (string)ConcatStrings(key, GetStringResource(3258));
-				key = (string)ConcatStrings(key, GetStringResource(3488));
+				message = (string)ConcatThreeStrings(GetStringResource(238), KeyData.Values.Identifier, GetStringResource(3468));
+				message = (string)ConcatStrings(message, GetStringResource(3188));
+				message = (string)ConcatStrings(message, GetStringResource(3258));
+				message = (string)ConcatStrings(message, GetStringResource(3488));
 			}
 			// Both branches end with the same closing text, so it is appended once after the
 			// branch.
-			key = (string)ConcatStrings(key, GetStringResource(3428));
+			message = (string)ConcatStrings(message, GetStringResource(3428));
 			// The empty title argument leaves the message box without a caption of its own.
-			ShowMessageBox(key, MsgBoxStyle.OkOnly, "");
+			ShowMessageBox(message, MsgBoxStyle.OkOnly, "");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -47,13 +47,13 @@ namespace KeyWrok
         // encoding can come back garbled, though counting meta tags still works on the markup.
         Encoding encoding = (Encoding)this.GetEncoding("gb2312");
         StreamReader streamReader = new StreamReader(stream, encoding);
-        string text2 = (string)this.ReadToEnd(streamReader);
+        string html = (string)this.ReadToEnd(streamReader);
         // The response is closed here on the success path, and in the catch block when reading
         // its body throws.
         this.CloseResponse(httpWebResponse);
         this.AbortRequest(httpWebRequest);
         HtmlAgilityPack.HtmlDocument htmlDocument = new HtmlAgilityPack.HtmlDocument();
-        this.LoadHtml(this.GetDocumentNode(htmlDocument), text2);
+        this.LoadHtml(this.GetDocumentNode(htmlDocument), html);
         HtmlNodeCollection htmlNodeCollection = (HtmlNodeCollection)this.SelectNodes(this.GetDocumentNode(htmlDocument), "//meta[@charset]");
         // The result is "0" both for pages without charset meta tags and for any failure, so the
         // caller cannot tell the two apart.
@@ -71,10 +71,9 @@ namespace KeyWrok
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception ex2 = ex;
         // Logging goes through WriteErrorLog, which swallows its own failures, so this catch never
         // rethrows.
-        this.WriteErrorLog(Conversions.ToString(this.ConcatStrings("捕获的错误:", this.GetExceptionMessage(ex2))));
+        this.WriteErrorLog(Conversions.ToString(this.ConcatStrings("捕获的错误:", this.GetExceptionMessage(ex))));
         if (httpWebResponse != null)
         {
           this.CloseResponse(httpWebResponse);
@@ -114,16 +113,15 @@ namespace KeyWrok
         // Each line of the chosen file becomes one list item, blank lines included; an empty file
         // adds nothing.
         array = (string[])this.ReadAllLines(this.GetFileName(this.GetOpenFileDialog(this)), this.GetDefaultEncoding());
-        string[] array2 = array;
         int num = 0;
         while (true)
         {
-          bool flag2 = num < array2.Length;
+          bool flag2 = num < array.Length;
           if (!flag2)
           {
             break;
           }
-          string text = array2[num];
+          string text = array[num];
           this.AddItem(this.GetListBoxItems(this.GetListBox(this)), text);
           checked
           {
@@ -139,18 +137,15 @@ namespace KeyWrok
       try
       {
         object fileSystem = this.GetFileSystem(this.GetComputer());
-        string id = Conversions.ToString(this.ConcatStrings(this.GetLogDirectory(), "编码运算-"));
-        string v = message;
-        string name = "-";
+        string logFilePrefix = Conversions.ToString(this.ConcatStrings(this.GetLogDirectory(), "编码运算-"));
         DateTime now = DateTime.Now;
         // The final true appends rather than overwrites: one .txt file a day, named by its date,
         // takes each message with "-", its date-time text and a line end.
-        this.WriteAllText(fileSystem, this.ConcatThreeStrings(id, now.ToString("yyyyMMdd"), ".txt"), this.ConcatFourStrings(v, name, now.ToString(), Environment.NewLine), true);
+        this.WriteAllText(fileSystem, this.ConcatThreeStrings(logFilePrefix, now.ToString("yyyyMMdd"), ".txt"), this.ConcatFourStrings(message, "-", now.ToString(), Environment.NewLine), true);
       }
       catch (Exception ex)
       {
         ProjectData.SetProjectError(ex);
-        Exception ex2 = ex;
         this.ClearError();
         ProjectData.ClearProjectError();
       }
@@ -181,25 +176,24 @@ namespace KeyWrok
           application.Workbooks.Add(this.ToMissingArgument(Missing.Value));
           application.Range["A1", this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), "Key");
           application.Range["B1", this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), "Value");
-          int num = 0;
           // The upper bound is count - 1 so the loop visits each ListView row once; with zero rows
           // it is -1 and no data rows are written, leaving only the header row.
-          int num2 = checked(this.GetListViewItemCount(this.GetListViewItems(this.GetListView(this))) - 1);
-          int num3 = num;
+          int lastIndex = checked(this.GetListViewItemCount(this.GetListViewItems(this.GetListView(this))) - 1);
+          int index = 0;
           while (true)
           {
-            bool flag3 = num3 <= num2;
+            bool flag3 = index <= lastIndex;
             if (!flag3)
             {
               break;
             }
             // Data starts on row 2 because row 1 holds the "Key"/"Value" headers; ListView index 0
             // goes to A2/B2, index 5 to A7/B7.
-            application.Range["A" + checked(num3 + 2).ToString(), this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), this.GetItemText(this.GetListViewItemAt(this.GetListViewItems(this.GetListView(this)), num3)));
+            application.Range["A" + checked(index + 2).ToString(), this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), this.GetItemText(this.GetListViewItemAt(this.GetListViewItems(this.GetListView(this)), index)));
             // Column B takes sub-item 1, so every ListView row must have at least two sub-items or
             // this index fails.
-            application.Range["B" + checked(num3 + 2).ToString(), this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), this.GetSubItemText(this.GetSubItemAt(this.GetSubItems(this.GetListViewItemAt(this.GetListViewItems(this.GetListView(this)), num3)), 1)));
-            num3 = checked(num3 + 1);
+            application.Range["B" + checked(index + 2).ToString(), this.ToMissingArgument(Missing.Value)].set_Value(this.ToMissingArgument(Missing.Value), this.GetSubItemText(this.GetSubItemAt(this.GetSubItems(this.GetListViewItemAt(this.GetListViewItems(this.GetListView(this)), index)), 1)));
+            index = checked(index + 1);
           }
           ((Excel._Workbook)application.ActiveWorkbook).SaveAs(this.GetFileName(this.GetSaveFileDialog(this)), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), Excel.XlSaveAsAccessMode.xlNoChange, this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value), this.ToMissingArgument(Missing.Value));
           // Closing the workbooks before quitting follows the save; if SaveAs throws, these steps
@@ -222,7 +216,7 @@ namespace KeyWrok
     private void OnFormLoad(object sender, EventArgs e)
     {
       // Each status item gets a third of the client width, e.g. 900 pixels gives 300 per item.
-      int num = Convert.ToInt32(this.RoundValue(this.TruncateValue(this.GetClientWidth(this) / 3.0)));
+      int itemWidth = Convert.ToInt32(this.RoundValue(this.TruncateValue(this.GetClientWidth(this) / 3.0)));
       IEnumerator enumerator = null;
       try
       {
@@ -232,7 +226,7 @@ namespace KeyWrok
           // The cast assumes every status-strip item is a ToolStripLabel; any other item type
           // throws here.
           ToolStripLabel toolStripLabel = (ToolStripLabel)this.GetCurrentItem(enumerator);
-          this.SetItemWidth(toolStripLabel, num);
+          this.SetItemWidth(toolStripLabel, itemWidth);
         }
       }
       finally
@@ -302,7 +296,6 @@ namespace KeyWrok
         // Any configuration failure is swallowed, and the form continues with whatever values were
         // written before the error.
         ProjectData.SetProjectError(ex);
-        Exception ex2 = ex;
         this.ClearError();
         ProjectData.ClearProjectError();
       }
