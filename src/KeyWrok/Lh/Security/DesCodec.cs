@@ -29,11 +29,11 @@ namespace KeyWrok.Lh.Security
             {
                 deskey = deskey.Substring(0, 8);
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(deskey);
-            byte[] bytes2 = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
+            byte[] keyBytes = Encoding.UTF8.GetBytes(deskey);
+            byte[] ivBytes = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
             DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
             MemoryStream memoryStream = new MemoryStream();
-            ICryptoTransform transform = dESCryptoServiceProvider.CreateEncryptor(bytes, bytes2);
+            ICryptoTransform transform = dESCryptoServiceProvider.CreateEncryptor(keyBytes, ivBytes);
             CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
             StreamWriter streamWriter = new StreamWriter(cryptoStream);
             streamWriter.Write(data);
@@ -61,25 +61,24 @@ namespace KeyWrok.Lh.Security
             {
                 return "";
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(deskey);
-            byte[] bytes2 = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
-            byte[] array;
+            byte[] keyBytes = Encoding.UTF8.GetBytes(deskey);
+            byte[] ivBytes = Encoding.UTF8.GetBytes(DesCodec.DefaultIv);
+            byte[] cipherBytes;
             try
             {
                 data = data.Replace((string)DesCodec.LookupConstant(40), (string)DesCodec.LookupConstant(50));
                 data = data.Replace((string)DesCodec.LookupConstant(56), (string)DesCodec.LookupConstant(66));
-                array = Convert.FromBase64String(data);
+                cipherBytes = Convert.FromBase64String(data);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                string result = null;
                 ProjectData.ClearProjectError();
-                return result;
+                return null;
             }
             DESCryptoServiceProvider dESCryptoServiceProvider = new DESCryptoServiceProvider();
-            MemoryStream memoryStream = new MemoryStream(array);
-            ICryptoTransform transform = dESCryptoServiceProvider.CreateDecryptor(bytes, bytes2);
+            MemoryStream memoryStream = new MemoryStream(cipherBytes);
+            ICryptoTransform transform = dESCryptoServiceProvider.CreateDecryptor(keyBytes, ivBytes);
             CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Read);
             StreamReader streamReader = new StreamReader(cryptoStream);
             string text = streamReader.ReadToEnd();

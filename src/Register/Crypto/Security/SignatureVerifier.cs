@@ -19,8 +19,7 @@ namespace Register.Crypto.Security
         public static string[] GetRsaKey(int jiami = 0x800)
         {
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider(jiami);
-            string[] strArray = new string[] { provider.ToXmlString(true), provider.ToXmlString(false) };
-            return strArray;
+            return new string[] { provider.ToXmlString(true), provider.ToXmlString(false) };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,8 +36,7 @@ namespace Register.Crypto.Security
         {
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider();
             provider.FromXmlString(key);
-            bool flag = provider.VerifyData(Encoding.UTF8.GetBytes(content), new MD5CryptoServiceProvider(), Convert.FromBase64String(hash));
-            return flag;
+            return provider.VerifyData(Encoding.UTF8.GetBytes(content), new MD5CryptoServiceProvider(), Convert.FromBase64String(hash));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,8 +116,7 @@ namespace Register.Crypto.Security
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider();
             provider.FromXmlString(key);
             byte[] bytes = Encoding.UTF8.GetBytes(content);
-            string str = Convert.ToBase64String(provider.Encrypt(bytes, false));
-            return str;
+            return Convert.ToBase64String(provider.Encrypt(bytes, false));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,8 +125,7 @@ namespace Register.Crypto.Security
             RSACryptoServiceProvider provider = new RSACryptoServiceProvider();
             provider.FromXmlString(key);
             byte[] bytes = Convert.FromBase64String(content_text);
-            string str = Encoding.UTF8.GetString(provider.Decrypt(bytes, false));
-            return str;
+            return Encoding.UTF8.GetString(provider.Decrypt(bytes, false));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
