@@ -155,8 +155,8 @@ namespace RefreshEventBridge
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RefreshEventForwarder(object container)
         {
-            // PrepareInterop runs before anything else in the constructor.
-            PrepareInterop();
+            // The start-up hook runs before anything else in the constructor.
+            Bootstrap();
             InitializeBase(this);
             // The cast throws InvalidCastException if the container does not expose connection
             // points.
@@ -265,7 +265,7 @@ namespace RefreshEventBridge
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void PrepareInterop()
+        internal static void Bootstrap()
         {
             AppStartup.StartupHelper.Initialize();
         }

@@ -41,8 +41,8 @@ namespace Registration
 
 		public RegistrationForm()
 		{
-			// App services are initialized before anything else in the constructor.
-			InitializeAppServices();
+			// The start-up hook runs before anything else in the constructor.
+			Bootstrap();
 			InitializeBase(this);
 			Load += RegistrationForm_Load;
 			LicenseKey = "";
@@ -303,7 +303,7 @@ namespace Registration
 			}
 		}
 
-		internal static void InitializeAppServices()
+		internal static void Bootstrap()
 		{
 			StartupHelper.Initialize();
 		}
