@@ -168,7 +168,7 @@ namespace RefreshEventBridge
         {
             // The finalizer's release runs directly, then finalization is suppressed, so the
             // finalizer does not run it a second time for this instance.
-            CallFinalize(this);
+            CallUnadviseAllSinks(this);
             SuppressFinalization(this);
         }
 
@@ -271,7 +271,7 @@ namespace RefreshEventBridge
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void CallFinalize(object instance)
+        internal static void CallUnadviseAllSinks(object instance)
         {
             ((RefreshEventForwarder)instance).UnadviseAllSinks();
         }
